@@ -1,4 +1,5 @@
 using BepInEx;
+using BepInEx.Logging;
 using HarmonyLib;
 using System.IO;
 using System.Reflection;
@@ -7,6 +8,9 @@ namespace elvavel.RUST_Melees
 {
     public partial class RUST_MeleesPlugin : BaseUnityPlugin
     {
+        static readonly string BasePath;
+        internal new static ManualLogSource Logger;
+
         static RUST_MeleesPlugin()
         {
             BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -22,7 +26,7 @@ namespace elvavel.RUST_Melees
         {
             // Patches every Harmony-annotated class in this assembly before the assets are
             // registered.
-            Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), "elvavel.RUST_Melees");
+            new Harmony("elvavel.RUST_Melees").PatchAll(Assembly.GetExecutingAssembly());
             
             
             // The folder from the static constructor tells the loader where the bundled assets
