@@ -27,12 +27,10 @@ namespace elvavel.RUST_Melees
             // Patches every Harmony-annotated class in this assembly before the assets are
             // registered.
             new Harmony("elvavel.RUST_Melees").PatchAll(Assembly.GetExecutingAssembly());
-            
-            
+
             // The folder from the static constructor tells the loader where the bundled assets
             // are, so the assets must stay beside the mod assembly.
             OtherLoader.OtherLoader.RegisterDirectLoad(BasePath, "elvavel.RUST_Melees", "", "", "rustmelee", "");
-            
         }
     }
 }
