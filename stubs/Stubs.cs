@@ -31,7 +31,7 @@ namespace OtherLoader
 {
     public class OtherLoader
     {
-        public static void RegisterDirectLoad(string path, string guid, string dependancies, string loadFirst, string loadAny, string loadLast)
+        public static void RegisterDirectLoad(string path, string guid, string dependencies, string loadFirst, string loadAny, string loadLast)
         {
             Console.WriteLine(guid + " loads " + File.OpenRead(Path.Combine(path, loadAny)).Name);
         }
